@@ -70,22 +70,22 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* EncodePointer(void* _Ptr);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void _invalid_parameter_noinfo_noreturn();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int __CxxQueryExceptionSize();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
@@ -98,680 +98,683 @@ internal partial class Module1
     /// With ThisCall, p0 is passed as the object pointer of the native member function. The same
     /// applies to every ThisCall import below.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void hs(INlsRequest* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void ht(SpeechTranscriberRequest* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int hu(SpeechTranscriberRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int hv(SpeechTranscriberRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int hw(SpeechTranscriberRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int hx(SpeechTranscriberRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int hy(SpeechTranscriberRequest* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int hz(SpeechTranscriberRequest* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ia(SpeechTranscriberRequest* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ib(SpeechTranscriberRequest* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ic(SpeechTranscriberRequest* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int id(SpeechTranscriberRequest* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ie(SpeechTranscriberRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ig(SpeechTranscriberRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ih(SpeechTranscriberRequest* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ii(SpeechTranscriberRequest* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ij(SpeechTranscriberRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ik(SpeechTranscriberRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int il(SpeechTranscriberRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int im(SpeechTranscriberRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int io(SpeechTranscriberRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ip(SpeechTranscriberRequest* p0, sbyte* p1, sbyte* p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int iq(SpeechTranscriberRequest* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ir(SpeechTranscriberRequest* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int it(SpeechTranscriberRequest* p0, byte* p1, uint p2, ENCODER_TYPE p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int jb(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* jc(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* jd(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* je(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int jf(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int jg(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int jh(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ji(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe double jj(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe std.k* jk(NlsEvent* p0, std.k* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe NlsEvent.EventType jl(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* jm(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* jn(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool jo(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int jp(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int jq(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int jr(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* js(NlsEvent* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int jt(NlsClient* p0, sbyte* p1, LogLevel p2, uint p3, uint p4);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe SpeechRecognizerRequest* ju(NlsClient* p0, sbyte* p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void jv(NlsClient* p0, SpeechRecognizerRequest* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe SpeechTranscriberRequest* jw(NlsClient* p0, sbyte* p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void jx(NlsClient* p0, SpeechTranscriberRequest* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe SpeechSynthesizerRequest* jy(NlsClient* p0, TtsVersion p1, sbyte* p2, [MarshalAs(UnmanagedType.U1)] bool p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void jz(NlsClient* p0, SpeechSynthesizerRequest* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* ka(NlsClient* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void kb(NlsClient* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void kc(NlsClient* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe NlsClient* kd([MarshalAs(UnmanagedType.U1)] bool p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void ke();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void kf(SpeechSynthesizerRequest* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kg(SpeechSynthesizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kh(SpeechSynthesizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ki(SpeechSynthesizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kj(SpeechSynthesizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kk(SpeechSynthesizerRequest* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kl(SpeechSynthesizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int km(SpeechSynthesizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kn(SpeechSynthesizerRequest* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ko(SpeechSynthesizerRequest* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kp(SpeechSynthesizerRequest* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kq(SpeechSynthesizerRequest* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kr(SpeechSynthesizerRequest* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ks(SpeechSynthesizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kt(SpeechSynthesizerRequest* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ku(SpeechSynthesizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kv(SpeechSynthesizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kw(SpeechSynthesizerRequest* p0, sbyte* p1, sbyte* p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kx(SpeechSynthesizerRequest* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ky(SpeechSynthesizerRequest* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int kz(SpeechSynthesizerRequest* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void lf(SpeechRecognizerRequest* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lg(SpeechRecognizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lh(SpeechRecognizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int li(SpeechRecognizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lj(SpeechRecognizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lk(SpeechRecognizerRequest* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ll(SpeechRecognizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lm(SpeechRecognizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ln(SpeechRecognizerRequest* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lo(SpeechRecognizerRequest* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lp(SpeechRecognizerRequest* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lq(SpeechRecognizerRequest* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lr(SpeechRecognizerRequest* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ls(SpeechRecognizerRequest* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lt(SpeechRecognizerRequest* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lu(SpeechRecognizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lv(SpeechRecognizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lw(SpeechRecognizerRequest* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lx(SpeechRecognizerRequest* p0, sbyte* p1, sbyte* p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ly(SpeechRecognizerRequest* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int lz(SpeechRecognizerRequest* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ma(SpeechRecognizerRequest* p0, byte* p1, uint p2, ENCODER_TYPE p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __CxxDetectRethrow(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* strncpy(sbyte* p0, sbyte* p1, uint p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, char* p4, int p5);
 
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void delete(void* p0, uint p1);
 
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void delete(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ReleaseMutex(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe uint WaitForSingleObject(void* p0, uint p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("MSVCP140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void mg(sbyte* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("MSVCP140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void mh(sbyte* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("MSVCP140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void mi();
 
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* @new(uint p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void mj(NlsToken* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe NlsToken* mk(NlsToken* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int ml(NlsToken* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* mm(NlsToken* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* mn(NlsToken* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe uint mo(NlsToken* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void mp(NlsToken* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void mq(NlsToken* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void mr(FileTrans* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe FileTrans* ms(FileTrans* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int mt(FileTrans* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* mu(FileTrans* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* mv(FileTrans* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void mw(FileTrans* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void mx(FileTrans* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void my(FileTrans* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void mz(FileTrans* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void na(FileTrans* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void nb(FileTrans* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void nc(FileTrans* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void nd(FileTrans* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void ne(FileTrans* p0, std.j* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* memmove(void* p0, void* p1, uint p2);
@@ -784,7 +787,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void nf(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void __std_exception_destroy(__std_exception_data* p0);
@@ -793,17 +796,17 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* _getFiberPtrId();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void _cexit();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void Sleep(uint p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void abort();
@@ -812,12 +815,12 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern void __security_init_cookie();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void terminate();
@@ -970,6 +973,28 @@ internal partial class Module1
             delete(au, 57672u);
             au = null;
         }
+    }
+
+    /// <summary>
+    /// The request is created by the client from kd(true) and handed back to it through
+    /// NlsReleaseTranscriberRequest.
+    /// </summary>
+    internal static unsafe SpeechTranscriberRequest* NlsCreateTranscriberRequest(sbyte* sdkName, [MarshalAs(UnmanagedType.U1)] bool isLongConnection)
+    {
+        return jw(kd(true), sdkName, isLongConnection);
+    }
+
+    internal static unsafe SpeechRecognizerRequest* NlsCreateRecognizerRequest(sbyte* sdkName, [MarshalAs(UnmanagedType.U1)] bool isLongConnection)
+    {
+        return ju(kd(true), sdkName, isLongConnection);
+    }
+
+    /// <summary>
+    /// version is cast to TtsVersion without a range check.
+    /// </summary>
+    internal static unsafe SpeechSynthesizerRequest* NlsCreateSynthesizerRequest(int version, sbyte* sdkName, [MarshalAs(UnmanagedType.U1)] bool isLongConnection)
+    {
+        return jy(kd(true), (TtsVersion)version, sdkName, isLongConnection);
     }
 
     /// <summary>

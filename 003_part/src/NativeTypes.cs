@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+// The native types that Module1 reaches only through pointers. They are opaque here, sized only
+// where Module1's own code reads into them.
+
+namespace AlibabaNls
+{
+    internal struct SpeechTranscriberRequest { }
+
+    internal struct SpeechRecognizerRequest { }
+
+    internal struct SpeechSynthesizerRequest { }
+
+    internal struct NlsClient { }
+
+    internal struct INlsRequest { }
+
+    internal struct NlsEvent
+    {
+        internal enum EventType { }
+    }
+
+    internal enum LogLevel { }
+
+    internal enum TtsVersion { }
+
+    internal enum ENCODER_TYPE { }
+}
+
+namespace AlibabaNlsCommon
+{
+    internal struct FileTrans { }
+
+    internal struct NlsToken { }
+}
+
+namespace std
+{
+    internal struct j { }
+
+    /// <summary>
+    /// Three 4-byte words: start, current end and end of storage (see Module1.fl).
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
+    internal struct k { }
+
+    internal struct l { }
+
+    internal struct m
+    {
+        internal struct _Bxty { }
+    }
+}
+
+namespace b
+{
+    internal enum Progress
+    {
+        NotStarted
+    }
+
+    /// <summary>
+    /// Its first 4 bytes hold the GCHandle of the load's failure message (see Module1.hd).
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct LanguageSupport { }
+
+    internal class ModuleLoadException : Exception
+    {
+        public ModuleLoadException(string message) : base(message) { }
+
+        public ModuleLoadException(string message, Exception innerException) : base(message, innerException) { }
+    }
+
+    /// <summary>
+    /// A load failure during whose cleanup a second exception was raised.
+    /// </summary>
+    internal class ModuleLoadExceptionHandlerException : ModuleLoadException
+    {
+        public ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException) : base(message, innerException)
+        {
+            NestedException = nestedException;
+        }
+
+        public Exception NestedException { get; }
+    }
+
+    /// <summary>
+    /// Keeps the handlers given to it and runs them, the last added first, when the domain or the
+    /// process unloads.
+    /// </summary>
+    internal class ModuleUninitializer
+    {
+        internal static readonly ModuleUninitializer _ModuleUninitializer = new ModuleUninitializer();
+
+        readonly Stack<EventHandler> handlers = new Stack<EventHandler>();
+
+        ModuleUninitializer()
+        {
+            AppDomain.CurrentDomain.DomainUnload += Unload;
+            AppDomain.CurrentDomain.ProcessExit += Unload;
+        }
+
+        internal void AddHandler(EventHandler handler)
+        {
+            lock (handlers)
+                handlers.Push(handler);
+        }
+
+        void Unload(object sender, EventArgs e)
+        {
+            lock (handlers)
+                while (handlers.Count > 0)
+                    handlers.Pop()(sender, e);
+        }
+    }
+
+    /// <summary>
+    /// Marks the module whose method tokens Module1.hq resolves.
+    /// </summary>
+    internal class ThisModule { }
+}
+
+/// <summary>
+/// Its first 4 bytes hold a GCHandle (see Module1.ha).
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+internal struct y { }
+
+internal struct _s__ThrowInfo { }
+
+internal struct __std_exception_data { }
+
+internal struct _EXCEPTION_POINTERS { }
+
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct _GUID { }
+
+internal enum __scrt_native_startup_state
+{
+    uninitialized
+}
