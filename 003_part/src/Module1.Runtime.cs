@@ -108,6 +108,10 @@ internal partial class Module1
         return __scrt_is_safe_for_managed_code();
     }
 
+    /// <summary>
+    /// The default appdomain's step of the load (gm): marks it initialized, and the per-process
+    /// part with it when this is the default domain.
+    /// </summary>
     internal static void gd()
     {
         cw = true;
