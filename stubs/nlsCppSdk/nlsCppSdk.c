@@ -28,7 +28,6 @@ typedef struct request {
     char *text[TEXTS];
     int number[NUMBERS];
     int started;
-    unsigned long received;
 } request;
 
 /* NlsToken and FileTrans live in blocks that Module1 allocates through new (224 and 364 bytes). */
@@ -128,7 +127,6 @@ static int start(request *r)
     if (r->started || !r->text[APPKEY] || !r->text[TOKEN])
         return FAILED;
     r->started = 1;
-    r->received = 0;
     trace(r, "start");
     return 0;
 }
@@ -147,7 +145,6 @@ static int sendAudio(request *r, const unsigned char *data, unsigned size, int t
 {
     if (!r->started || !data)
         return FAILED;
-    r->received += size;
     return (int)size;
 }
 

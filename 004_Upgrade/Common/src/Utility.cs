@@ -16,13 +16,11 @@ namespace Common
 
         static ILog CreateLog()
         {
-            var layout = new PatternLayout("%date [%thread] %-5level %message%newline%exception");
-            layout.ActivateOptions();
             var appender = new FileAppender
             {
                 File = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log.txt"),
                 AppendToFile = true,
-                Layout = layout
+                Layout = new PatternLayout("%date [%thread] %-5level %message%newline%exception")
             };
             appender.ActivateOptions();
             BasicConfigurator.Configure(LogManager.GetRepository(typeof(Utility).Assembly), appender);
