@@ -850,10 +850,10 @@ internal partial class Module1
         // pointer is stored in front of the block.
         if (_Try_aligned_allocation && 4096u <= num)
         {
-            // Adds 35 bytes of slack: up to 31 bytes to reach 32-byte alignment, plus 4 bytes for
-            // the stored raw pointer. The num2 <= num test catches wraparound. For example, num
-            // 0xFFFFFFF0 gives num2 0x13.
-            uint num2 = num + 35u;
+            // Adds 35 bytes of slack with 4-byte pointers: up to 31 bytes to reach 32-byte
+            // alignment, plus room for the stored raw pointer. The num2 <= num test catches
+            // wraparound. For example, num 0xFFFFFFF0 gives num2 0x13.
+            uint num2 = num + 31u + (uint)sizeof(void*);
             if (num2 <= num)
             {
                 mi();
@@ -864,11 +864,11 @@ internal partial class Module1
                 _invalid_parameter_noinfo_noreturn();
             }
             // Rounds num3 + 35 down to a multiple of 32, so the result always lies 4 to 35 bytes
-            // past the raw block and leaves room for the 4-byte slot just before it. For example,
+            // past the raw block and leaves room for the pointer slot just before it. For example,
             // raw 0x1000 gives 0x1023 & ~0x1F = 0x1020, and the slot at 0x101C then holds 0x1000
-            // for dz. The int store assumes 4-byte pointers.
-            result = (void*)(((nuint)num3 + 35u) & ~(nuint)0x1Fu);
-            *(int*)((nuint)result - 4) = (int)num3;
+            // for dz. With 8-byte pointers the slack is 39 and the distance 8 to 39 bytes.
+            result = (void*)(((nuint)num3 + 31u + (uint)sizeof(void*)) & ~(nuint)0x1Fu);
+            *(void**)((nuint)result - (uint)sizeof(void*)) = num3;
         }
         else
         {
@@ -902,21 +902,21 @@ internal partial class Module1
             {
                 _invalid_parameter_noinfo_noreturn();
             }
-            // The raw pointer that dy stored sits in the 4 bytes just before the aligned block.
-            uint num = (uint)(*(int*)((nuint)_Ptr - 4));
+            // The raw pointer that dy stored sits just before the aligned block.
+            nuint num = (nuint)(*(void**)((nuint)_Ptr - (uint)sizeof(void*)));
             // The raw block must lie below the aligned pointer.
             if (num >= (nuint)_Ptr)
             {
                 _invalid_parameter_noinfo_noreturn();
             }
-            uint num2 = (uint)((nint)_Ptr - (int)num);
-            // The distance must fall within the 4 to 35 bytes that dy can produce. For example,
-            // 0x1020 - 0x1000 = 32 passes both checks.
-            if (4u > num2)
+            uint num2 = (uint)((nuint)_Ptr - num);
+            // The distance must fall within the 4 to 35 bytes (8 to 39 with 8-byte pointers) that dy
+            // can produce. For example, 0x1020 - 0x1000 = 32 passes both checks.
+            if ((uint)sizeof(void*) > num2)
             {
                 _invalid_parameter_noinfo_noreturn();
             }
-            if (num2 > 35u)
+            if (num2 > 31u + (uint)sizeof(void*))
             {
                 _invalid_parameter_noinfo_noreturn();
             }
@@ -1103,6 +1103,36 @@ internal partial class Module1
     internal static unsafe ulong NlsGetExpireTime(AlibabaNlsCommon.NlsToken* token)
     {
         return mo(token);
+    }
+
+    /// <summary>
+    /// The setters that take a std::string build it from value with fi and release it with fj
+    /// after the call.
+    /// </summary>
+    internal static unsafe void NlsSetAccessKeyId(AlibabaNlsCommon.NlsToken* token, sbyte* value)
+    {
+        std.j text;
+        fi(&text, value);
+        mp(token, &text);
+        fj(&text);
+    }
+
+    internal static unsafe void NlsSetKeySecret(AlibabaNlsCommon.NlsToken* token, sbyte* value)
+    {
+        std.j text;
+        fi(&text, value);
+        mq(token, &text);
+        fj(&text);
+    }
+
+    /// <summary>
+    /// Runs mj, then frees the 224-byte block that NlsCreateNlsToken allocated. The token must not
+    /// be used after this call.
+    /// </summary>
+    internal static unsafe void NlsReleaseNlsToken(AlibabaNlsCommon.NlsToken* token)
+    {
+        mj(token);
+        delete(token, 224u);
     }
 
     /// <summary>
@@ -1384,6 +1414,11 @@ internal partial class Module1
         return kk(request, value);
     }
 
+    internal static unsafe int SYsetText(SpeechSynthesizerRequest* request, sbyte* value)
+    {
+        return kl(request, value);
+    }
+
     internal static unsafe int SYsetVoice(SpeechSynthesizerRequest* request, sbyte* value)
     {
         return km(request, value);
@@ -1457,9 +1492,89 @@ internal partial class Module1
         return mv(request);
     }
 
+    internal static unsafe void FTsetAccessKeyId(AlibabaNlsCommon.FileTrans* request, sbyte* value)
+    {
+        std.j text;
+        fi(&text, value);
+        mw(request, &text);
+        fj(&text);
+    }
+
+    internal static unsafe void FTsetKeySecret(AlibabaNlsCommon.FileTrans* request, sbyte* value)
+    {
+        std.j text;
+        fi(&text, value);
+        mx(request, &text);
+        fj(&text);
+    }
+
+    internal static unsafe void FTsetAppKey(AlibabaNlsCommon.FileTrans* request, sbyte* value)
+    {
+        std.j text;
+        fi(&text, value);
+        my(request, &text);
+        fj(&text);
+    }
+
+    internal static unsafe void FTsetFileLinkUrl(AlibabaNlsCommon.FileTrans* request, sbyte* value)
+    {
+        std.j text;
+        fi(&text, value);
+        mz(request, &text);
+        fj(&text);
+    }
+
+    /// <summary>
+    /// Runs mr, then frees the 364-byte block that NlsCreateFileTransferRequest allocated.
+    /// </summary>
+    internal static unsafe void NlsReleaseFileTransferRequest(AlibabaNlsCommon.FileTrans* request)
+    {
+        mr(request);
+        delete(request, 364u);
+    }
+
     internal static unsafe void fh(std.k* c)
     {
         fl(c);
+    }
+
+    /// <summary>
+    /// Builds in s the std::string of the null-terminated text: in the buffer of _Bx while it fits,
+    /// else in a block from dy whose capacity is the length with its low four bits set. s must be
+    /// released through fj.
+    /// </summary>
+    internal static unsafe void fi(std.j* s, sbyte* text)
+    {
+        std.m* val = &s->_Mypair._Myval2;
+        uint length = 0u;
+        while (text[length] != 0)
+        {
+            length++;
+        }
+        sbyte* chars = val->_Bx._Buf;
+        val->_Myres = 15u;
+        if (length > 15u)
+        {
+            val->_Myres = length | 15u;
+            chars = (sbyte*)dy(val->_Myres + 1u, 1u, true);
+            val->_Bx._Ptr = chars;
+        }
+        memmove(chars, text, length + 1u);
+        val->_Mysize = length;
+    }
+
+    /// <summary>
+    /// Releases a std::string built by fi: its block, if the text did not fit in _Bx, goes back
+    /// through dz with the count that dy was given.
+    /// </summary>
+    internal static unsafe void fj(std.j* s)
+    {
+        std.m* val = &s->_Mypair._Myval2;
+        if (val->_Myres > 15u)
+        {
+            dz(val->_Bx._Ptr, val->_Myres + 1u, 1u);
+        }
+        fm(&val->_Bx);
     }
 
     internal static unsafe void fk(std.l* c)

@@ -38,7 +38,13 @@ namespace AlibabaNlsCommon
 
 namespace std
 {
-    internal struct j { }
+    /// <summary>
+    /// A std::string, as Module1.fi builds it and Module1.fj releases it.
+    /// </summary>
+    internal struct j
+    {
+        internal l _Mypair;
+    }
 
     /// <summary>
     /// Three 4-byte words: start, current end and end of storage (see Module1.fl).
@@ -46,11 +52,27 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 12)]
     internal struct k { }
 
-    internal struct l { }
-
-    internal struct m
+    internal struct l
     {
-        internal struct _Bxty { }
+        internal m _Myval2;
+    }
+
+    /// <summary>
+    /// Up to 15 bytes of text and its terminator in _Buf, longer text in a block at _Ptr; _Myres is
+    /// the capacity, 15 while the text is in _Buf.
+    /// </summary>
+    internal unsafe struct m
+    {
+        internal _Bxty _Bx;
+        internal uint _Mysize;
+        internal uint _Myres;
+
+        [StructLayout(LayoutKind.Explicit)]
+        internal struct _Bxty
+        {
+            [FieldOffset(0)] internal fixed sbyte _Buf[16];
+            [FieldOffset(0)] internal sbyte* _Ptr;
+        }
     }
 }
 

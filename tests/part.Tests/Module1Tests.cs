@@ -41,22 +41,37 @@ public unsafe class Module1Tests
     }
 
     [Fact]
-    public void TokenApplyFailsWithItsErrorAndNoToken()
+    public void TokenIsAppliedOnlyWithBothKeys()
     {
         var token = Module1.NlsCreateNlsToken();
+        Module1.NlsSetAccessKeyId(token, Text("LTAI-access-key-id"));
         Assert.Equal(-1, Module1.NlsApplyNlsToken(token));
-        Assert.NotEqual("", Read(Module1.NlsGetErrorMsg(token)));
+        Assert.Contains("KeySecret", Read(Module1.NlsGetErrorMsg(token)));
         Assert.Equal("", Read(Module1.NlsGetToken(token)));
-        Assert.Equal(0ul, Module1.NlsGetExpireTime(token));
+
+        Module1.NlsSetKeySecret(token, Text("a key secret longer than fifteen bytes"));
+        Assert.Equal(0, Module1.NlsApplyNlsToken(token));
+        Assert.NotEqual("", Read(Module1.NlsGetToken(token)));
+        Assert.True(Module1.NlsGetExpireTime(token) > (ulong)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+        Module1.NlsReleaseNlsToken(token);
     }
 
     [Fact]
-    public void FileTransferApplyFailsWithItsErrorAndNoResult()
+    public void FileTransferIsAppliedOnlyWithItsFourValues()
     {
         var request = Module1.NlsCreateFileTransferRequest();
+        Module1.FTsetAccessKeyId(request, Text("id"));
+        Module1.FTsetKeySecret(request, Text("secret"));
+        Module1.FTsetAppKey(request, Text("appkey"));
         Assert.Equal(-1, Module1.FTapplyFileTrans(request));
-        Assert.NotEqual("", Read(Module1.FTgetErrorMsg(request)));
+        Assert.Contains("FileLink", Read(Module1.FTgetErrorMsg(request)));
         Assert.Equal("", Read(Module1.FTgetResult(request)));
+
+        string link = "https://example.com/" + new string('a', 5000) + ".wav";
+        Module1.FTsetFileLinkUrl(request, Text(link));
+        Assert.Equal(0, Module1.FTapplyFileTrans(request));
+        Assert.Contains("\"" + link + "\"", Read(Module1.FTgetResult(request)));
+        Module1.NlsReleaseFileTransferRequest(request);
     }
 
     [Fact]
@@ -103,7 +118,7 @@ public unsafe class Module1Tests
     }
 
     [Fact]
-    public void SynthesizerStopsOrCancelsOnlyAfterStart()
+    public void SynthesizerStartsOnlyWithTextAndStopsOrCancelsOnlyAfterStart()
     {
         var request = Module1.NlsCreateSynthesizerRequest(0, Text("cpp"), false);
         Assert.Equal(0, Module1.SYsetAppKey(request, Text("key")));
@@ -111,6 +126,8 @@ public unsafe class Module1Tests
         Assert.Equal(0, Module1.SYsetVoice(request, Text("voice")));
         Assert.Equal(0, Module1.SYsetVolume(request, 50));
         Assert.Equal(-1, Module1.SYcancel(request));
+        Assert.Equal(-1, Module1.SYstart(request));
+        Assert.Equal(0, Module1.SYsetText(request, Text("Hello, world")));
         Assert.Equal(0, Module1.SYstart(request));
         Assert.Equal(0, Module1.SYcancel(request));
         Assert.Equal(0, Module1.SYstart(request));
