@@ -66,8 +66,7 @@ static const char *text(const char *value)
 
 static void keepString(char **slot, const string *value)
 {
-    free(*slot);
-    *slot = strndup(value->res > 15 ? value->bx.ptr : value->bx.buf, value->size);
+    keep(slot, value->res > 15 ? value->bx.ptr : value->bx.buf);
 }
 
 static char *format(const char *form, ...)
