@@ -29,18 +29,18 @@ namespace pribeNex
             string audioChangedVDeviceNames = null;
             using (var devEnum = new MMDeviceEnumerator())
             {
-                var playbackDefault = devEnum.GetDefaultAudioEndpoint(DataFlow.Render, Role.Console);
-                var captureDefault = devEnum.GetDefaultAudioEndpoint(DataFlow.Capture, Role.Console);
+                var playbackDefault = devEnum.HasDefaultAudioEndpoint(DataFlow.Render, Role.Console) ? devEnum.GetDefaultAudioEndpoint(DataFlow.Render, Role.Console) : null;
+                var captureDefault = devEnum.HasDefaultAudioEndpoint(DataFlow.Capture, Role.Console) ? devEnum.GetDefaultAudioEndpoint(DataFlow.Capture, Role.Console) : null;
 
                 // 检查是否存在该虚拟设备名称 若无则结束流程
-                if (playbackDefault.FriendlyName.Contains("Hi-Fi Cable"))
+                if (playbackDefault != null && playbackDefault.FriendlyName.Contains("Hi-Fi Cable"))
                 {
                     // Appending to the null string yields just this text. The order is always
                     // playback first, then microphone. With both matched, the value after trimming
                     // is "RandomSound#Hi-Fi Cable#RandomMic#Hi-Fi Cable".
                     audioChangedVDeviceNames += "RandomSound#Hi-Fi Cable#";
                 }
-                if (captureDefault.FriendlyName.Contains("Hi-Fi Cable"))
+                if (captureDefault != null && captureDefault.FriendlyName.Contains("Hi-Fi Cable"))
                 {
                     audioChangedVDeviceNames += "RandomMic#Hi-Fi Cable#";
                 }

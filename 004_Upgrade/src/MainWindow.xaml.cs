@@ -85,7 +85,7 @@ namespace Upgrade
                     }
                     Utility.Log.Info(string.Format("启动系统 [BaseDirectory:{0},ProcessName:{1}] ", App.BaseDirectory, App.ProcessName));
                     System.Diagnostics.Process p = new System.Diagnostics.Process();
-                    p.StartInfo.FileName = App.ProcessName.Split('.')[0];
+                    p.StartInfo.FileName = App.ProcessName;
                     p.StartInfo.CreateNoWindow = false;
                     p.StartInfo.WorkingDirectory = System.IO.Path.GetDirectoryName(string.Format("{0}/{1}", App.BaseDirectory, App.ProcessName));
                     p.Start();
@@ -123,8 +123,8 @@ namespace Upgrade
         {
             try
             {
-                System.Net.WebClient webClient = new System.Net.WebClient();
                 string FileUrl = null;
+                using (System.Net.WebClient webClient = new System.Net.WebClient())
                 {
                     FileUrl = url;
 

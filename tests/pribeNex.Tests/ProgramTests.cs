@@ -60,6 +60,12 @@ public class ProgramTests
     }
 
     [Fact]
+    public void WithNoMicrophoneThePlaybackDefaultOnTheCableIsStillSwitched()
+    {
+        Assert.Equal("RandomSound#Hi-Fi Cable", Run("Speakers (" + Cable + " Output)", null));
+    }
+
+    [Fact]
     public void NeitherDefaultOnTheCableStartsNothing()
     {
         Assert.Null(Run("Speakers (Realtek)", "Mic (Realtek)"));
