@@ -78,7 +78,7 @@ internal partial class Module1
     /// </summary>
     static unsafe Module1()
     {
-        b.LanguageSupport languageSupport = default;
+        CrtImplementationDetails.LanguageSupport languageSupport = default;
         gx(&languageSupport);
         try
         {
@@ -123,7 +123,7 @@ internal partial class Module1
     /// gv does its unload work.
     /// </summary>
     [SecurityCritical]
-    internal static unsafe void gr(b.LanguageSupport* value)
+    internal static unsafe void gr(CrtImplementationDetails.LanguageSupport* value)
     {
         gm(value);
         gq(value);

@@ -15,25 +15,25 @@ internal partial class Module1
     /// can hold a pointer to it.
     /// </summary>
     [FixedAddressValueType]
-    internal static b.Progress cs;
+    internal static CrtImplementationDetails.Progress cs;
 
     [FixedAddressValueType]
     internal static int cu;
 
     [FixedAddressValueType]
-    internal static b.Progress cv;
+    internal static CrtImplementationDetails.Progress cv;
 
     [FixedAddressValueType]
     internal static int da;
 
     [FixedAddressValueType]
-    internal static b.Progress db;
+    internal static CrtImplementationDetails.Progress db;
 
     [FixedAddressValueType]
     internal static bool dd;
 
     [FixedAddressValueType]
-    internal static b.Progress de;
+    internal static CrtImplementationDetails.Progress de;
 
     /// <summary>
     /// Both __onexitbegin_app_domain and __onexitend_app_domain hold EncodePointer values, not
@@ -271,7 +271,7 @@ internal partial class Module1
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe std.k* jk(NlsEvent* p0, std.k* p1);
+    internal static extern unsafe std.vector* jk(NlsEvent* p0, std.vector* p1);
 
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -692,12 +692,12 @@ internal partial class Module1
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void mp(NlsToken* p0, std.j* p1);
+    internal static extern unsafe void mp(NlsToken* p0, std.basic_string* p1);
 
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void mq(NlsToken* p0, std.j* p1);
+    internal static extern unsafe void mq(NlsToken* p0, std.basic_string* p1);
 
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -727,47 +727,47 @@ internal partial class Module1
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void mw(FileTrans* p0, std.j* p1);
+    internal static extern unsafe void mw(FileTrans* p0, std.basic_string* p1);
 
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void mx(FileTrans* p0, std.j* p1);
+    internal static extern unsafe void mx(FileTrans* p0, std.basic_string* p1);
 
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void my(FileTrans* p0, std.j* p1);
+    internal static extern unsafe void my(FileTrans* p0, std.basic_string* p1);
 
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void mz(FileTrans* p0, std.j* p1);
+    internal static extern unsafe void mz(FileTrans* p0, std.basic_string* p1);
 
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void na(FileTrans* p0, std.j* p1);
+    internal static extern unsafe void na(FileTrans* p0, std.basic_string* p1);
 
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void nb(FileTrans* p0, std.j* p1);
+    internal static extern unsafe void nb(FileTrans* p0, std.basic_string* p1);
 
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void nc(FileTrans* p0, std.j* p1);
+    internal static extern unsafe void nc(FileTrans* p0, std.basic_string* p1);
 
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void nd(FileTrans* p0, std.j* p1);
+    internal static extern unsafe void nd(FileTrans* p0, std.basic_string* p1);
 
     [DllImport("nlsCppSdk", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void ne(FileTrans* p0, std.j* p1);
+    internal static extern unsafe void ne(FileTrans* p0, std.basic_string* p1);
 
     [DllImport("VCRUNTIME140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -828,9 +828,9 @@ internal partial class Module1
     /// <summary>
     /// Allocates _Count elements of _Sz bytes each. _Sz must not be zero because it is used as a
     /// divisor. Blocks of 4096 bytes or more are aligned only when _Try_aligned_allocation is set,
-    /// and they must later be freed through dz with the same _Count and _Sz.
+    /// and they must later be freed through _Deallocate with the same _Count and _Sz.
     /// </summary>
-    internal static unsafe void* dy(uint _Count, uint _Sz, [MarshalAs(UnmanagedType.U1)] bool _Try_aligned_allocation)
+    internal static unsafe void* _Allocate(uint _Count, uint _Sz, [MarshalAs(UnmanagedType.U1)] bool _Try_aligned_allocation)
     {
         // A zero count returns null without allocating anything.
         if (_Count == 0u)
@@ -846,7 +846,7 @@ internal partial class Module1
         }
         void* result;
         uint num = _Count * _Sz;
-        // The 4096-byte threshold must match the one in dz, which uses it to decide whether a raw
+        // The 4096-byte threshold must match the one in _Deallocate, which uses it to decide whether a raw
         // pointer is stored in front of the block.
         if (_Try_aligned_allocation && 4096u <= num)
         {
@@ -866,7 +866,7 @@ internal partial class Module1
             // Rounds num3 + 35 down to a multiple of 32, so the result always lies 4 to 35 bytes
             // past the raw block and leaves room for the pointer slot just before it. For example,
             // raw 0x1000 gives 0x1023 & ~0x1F = 0x1020, and the slot at 0x101C then holds 0x1000
-            // for dz. With 8-byte pointers the slack is 39 and the distance 8 to 39 bytes.
+            // for _Deallocate. With 8-byte pointers the slack is 39 and the distance 8 to 39 bytes.
             result = (void*)(((nuint)num3 + 31u + (uint)sizeof(void*)) & ~(nuint)0x1Fu);
             *(void**)((nuint)result - (uint)sizeof(void*)) = num3;
         }
@@ -884,25 +884,25 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Releases a block obtained from dy. _Count and _Sz must be the same values used to allocate
+    /// Releases a block obtained from _Allocate. _Count and _Sz must be the same values used to allocate
     /// it, so that the 4096-byte test picks the same path. Otherwise the header checks below read
     /// the wrong bytes or the wrong address reaches delete.
     /// </summary>
-    internal static unsafe void dz(void* _Ptr, uint _Count, uint _Sz)
+    internal static unsafe void _Deallocate(void* _Ptr, uint _Count, uint _Sz)
     {
-        // The same overflow test as dy, so that the size product below cannot wrap.
+        // The same overflow test as _Allocate, so that the size product below cannot wrap.
         if (_Count > uint.MaxValue / _Sz)
         {
             _invalid_parameter_noinfo_noreturn();
         }
         if (4096u <= _Count * _Sz)
         {
-            // An aligned block from dy always starts on a 32-byte boundary.
+            // An aligned block from _Allocate always starts on a 32-byte boundary.
             if (((nint)_Ptr & 0x1F) != 0)
             {
                 _invalid_parameter_noinfo_noreturn();
             }
-            // The raw pointer that dy stored sits just before the aligned block.
+            // The raw pointer that _Allocate stored sits just before the aligned block.
             nuint num = (nuint)(*(void**)((nuint)_Ptr - (uint)sizeof(void*)));
             // The raw block must lie below the aligned pointer.
             if (num >= (nuint)_Ptr)
@@ -910,7 +910,7 @@ internal partial class Module1
                 _invalid_parameter_noinfo_noreturn();
             }
             uint num2 = (uint)((nuint)_Ptr - num);
-            // The distance must fall within the 4 to 35 bytes (8 to 39 with 8-byte pointers) that dy
+            // The distance must fall within the 4 to 35 bytes (8 to 39 with 8-byte pointers) that _Allocate
             // can produce. For example, 0x1020 - 0x1000 = 32 passes both checks.
             if ((uint)sizeof(void*) > num2)
             {
@@ -1106,23 +1106,23 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The setters that take a std::string build it from value with fi and release it with fj
-    /// after the call.
+    /// The setters that take a std::string build it from value with ConstructString and release it
+    /// with DestroyString after the call.
     /// </summary>
     internal static unsafe void NlsSetAccessKeyId(AlibabaNlsCommon.NlsToken* token, sbyte* value)
     {
-        std.j text;
-        fi(&text, value);
+        std.basic_string text;
+        ConstructString(&text, value);
         mp(token, &text);
-        fj(&text);
+        DestroyString(&text);
     }
 
     internal static unsafe void NlsSetKeySecret(AlibabaNlsCommon.NlsToken* token, sbyte* value)
     {
-        std.j text;
-        fi(&text, value);
+        std.basic_string text;
+        ConstructString(&text, value);
         mq(token, &text);
-        fj(&text);
+        DestroyString(&text);
     }
 
     /// <summary>
@@ -1494,34 +1494,34 @@ internal partial class Module1
 
     internal static unsafe void FTsetAccessKeyId(AlibabaNlsCommon.FileTrans* request, sbyte* value)
     {
-        std.j text;
-        fi(&text, value);
+        std.basic_string text;
+        ConstructString(&text, value);
         mw(request, &text);
-        fj(&text);
+        DestroyString(&text);
     }
 
     internal static unsafe void FTsetKeySecret(AlibabaNlsCommon.FileTrans* request, sbyte* value)
     {
-        std.j text;
-        fi(&text, value);
+        std.basic_string text;
+        ConstructString(&text, value);
         mx(request, &text);
-        fj(&text);
+        DestroyString(&text);
     }
 
     internal static unsafe void FTsetAppKey(AlibabaNlsCommon.FileTrans* request, sbyte* value)
     {
-        std.j text;
-        fi(&text, value);
+        std.basic_string text;
+        ConstructString(&text, value);
         my(request, &text);
-        fj(&text);
+        DestroyString(&text);
     }
 
     internal static unsafe void FTsetFileLinkUrl(AlibabaNlsCommon.FileTrans* request, sbyte* value)
     {
-        std.j text;
-        fi(&text, value);
+        std.basic_string text;
+        ConstructString(&text, value);
         mz(request, &text);
-        fj(&text);
+        DestroyString(&text);
     }
 
     /// <summary>
@@ -1533,19 +1533,19 @@ internal partial class Module1
         delete(request, 364u);
     }
 
-    internal static unsafe void fh(std.k* c)
+    internal static unsafe void DestroyVector(std.vector* c)
     {
-        fl(c);
+        TidyVector(c);
     }
 
     /// <summary>
     /// Builds in s the std::string of the null-terminated text: in the buffer of _Bx while it fits,
-    /// else in a block from dy whose capacity is the length with its low four bits set. s must be
-    /// released through fj.
+    /// else in a block from _Allocate whose capacity is the length with its low four bits set. s must
+    /// be released through DestroyString.
     /// </summary>
-    internal static unsafe void fi(std.j* s, sbyte* text)
+    internal static unsafe void ConstructString(std.basic_string* s, sbyte* text)
     {
-        std.m* val = &s->_Mypair._Myval2;
+        std._String_val* val = &s->_Mypair._Myval2;
         uint length = 0u;
         while (text[length] != 0)
         {
@@ -1556,7 +1556,7 @@ internal partial class Module1
         if (length > 15u)
         {
             val->_Myres = length | 15u;
-            chars = (sbyte*)dy(val->_Myres + 1u, 1u, true);
+            chars = (sbyte*)_Allocate(val->_Myres + 1u, 1u, true);
             val->_Bx._Ptr = chars;
         }
         memmove(chars, text, length + 1u);
@@ -1564,30 +1564,30 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Releases a std::string built by fi: its block, if the text did not fit in _Bx, goes back
-    /// through dz with the count that dy was given.
+    /// Releases a std::string built by ConstructString: its block, if the text did not fit in _Bx, goes
+    /// back through _Deallocate with the count that _Allocate was given.
     /// </summary>
-    internal static unsafe void fj(std.j* s)
+    internal static unsafe void DestroyString(std.basic_string* s)
     {
-        std.m* val = &s->_Mypair._Myval2;
+        std._String_val* val = &s->_Mypair._Myval2;
         if (val->_Myres > 15u)
         {
-            dz(val->_Bx._Ptr, val->_Myres + 1u, 1u);
+            _Deallocate(val->_Bx._Ptr, val->_Myres + 1u, 1u);
         }
-        fm(&val->_Bx);
+        DestroyBxty(&val->_Bx);
     }
 
-    internal static unsafe void fk(std.l* c)
+    internal static unsafe void DestroyCompressedPair(std._Compressed_pair* c)
     {
     }
 
     /// <summary>
-    /// Treats std.k as three 32-bit words: the start pointer at offset 0, a pointer at offset 4,
-    /// and the end of storage at offset 8. The byte count passed to dz is end minus start. For
+    /// Treats std.vector as three 32-bit words: the start pointer at offset 0, a pointer at offset 4,
+    /// and the end of storage at offset 8. The byte count passed to _Deallocate is end minus start. For
     /// example, start 0x2000 and end 0x2040 free 64 bytes with _Sz 1, which is below 4096 and so
     /// goes straight to delete.
     /// </summary>
-    internal static unsafe void fl(std.k* c)
+    internal static unsafe void TidyVector(std.vector* c)
     {
         uint num = (uint)(*(int*)c);
         // A zero start pointer means nothing is owned, so nothing is freed.
@@ -1595,14 +1595,14 @@ internal partial class Module1
         {
             // All three words are zeroed after the free, so a second call sees a zero start and
             // does nothing.
-            dz((void*)num, (uint)(*(int*)((nuint)c + 8)) - (uint)num, 1u);
+            _Deallocate((void*)num, (uint)(*(int*)((nuint)c + 8)) - (uint)num, 1u);
             *(int*)c = 0;
             *(int*)((nuint)c + 4) = 0;
             *(int*)((nuint)c + 8) = 0;
         }
     }
 
-    internal static unsafe void fm(std.m._Bxty* c)
+    internal static unsafe void DestroyBxty(std._String_val._Bxty* c)
     {
     }
 
@@ -1612,17 +1612,17 @@ internal partial class Module1
     /// </summary>
     internal static void fs(System.Exception innerException, System.Exception nestedException)
     {
-        throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
     internal static void ft(string errorMessage)
     {
-        throw new b.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
 
     internal static void ft(string errorMessage, System.Exception innerException)
     {
-        throw new b.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
 
     /// <summary>
@@ -1630,7 +1630,7 @@ internal partial class Module1
     /// </summary>
     internal static void fu(EventHandler handler)
     {
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
     /// <summary>
@@ -1717,31 +1717,31 @@ internal partial class Module1
 
     internal static void gh()
     {
-        de = b.Progress.NotStarted;
+        de = CrtImplementationDetails.Progress.NotStarted;
     }
 
     internal static void gi()
     {
-        db = b.Progress.NotStarted;
+        db = CrtImplementationDetails.Progress.NotStarted;
     }
 
     internal static void gj()
     {
-        cs = b.Progress.NotStarted;
+        cs = CrtImplementationDetails.Progress.NotStarted;
     }
 
     internal static void gk()
     {
-        cv = b.Progress.NotStarted;
+        cv = CrtImplementationDetails.Progress.NotStarted;
     }
 
     /// <summary>
     /// The message is stored before gd runs, so a failure in gd is reported with this text.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe void gm(b.LanguageSupport* value)
+    internal static unsafe void gm(CrtImplementationDetails.LanguageSupport* value)
     {
-        hb((y*)value, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetGCRoot((gcroot*)value, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         gd();
     }
 
@@ -1750,9 +1750,9 @@ internal partial class Module1
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void gq(b.LanguageSupport* value)
+    internal static unsafe void gq(CrtImplementationDetails.LanguageSupport* value)
     {
-        hb((y*)value, "The C++ module failed to load during registration for the unload events.\n");
+        SetGCRoot((gcroot*)value, "The C++ module failed to load during registration for the unload events.\n");
         fu(new EventHandler(gv));
     }
 
@@ -1811,7 +1811,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     [SecurityCritical]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static unsafe void gw(b.LanguageSupport* value, System.Exception innerException)
+    internal static unsafe void gw(CrtImplementationDetails.LanguageSupport* value, System.Exception innerException)
     {
         try
         {
@@ -1833,32 +1833,32 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe b.LanguageSupport* gx(b.LanguageSupport* value)
+    internal static unsafe CrtImplementationDetails.LanguageSupport* gx(CrtImplementationDetails.LanguageSupport* value)
     {
-        hd((y*)value);
+        NewGCRoot((gcroot*)value);
         return value;
     }
 
     [SecurityCritical]
-    internal static unsafe void gy(b.LanguageSupport* value)
+    internal static unsafe void gy(CrtImplementationDetails.LanguageSupport* value)
     {
-        hc((y*)value);
+        FreeGCRoot((gcroot*)value);
     }
 
     /// <summary>
     /// Load sequence. The error message is set before any step that can fail, and ft reports
-    /// whatever message hb stored last.
+    /// whatever message SetGCRoot stored last.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static unsafe void gz(b.LanguageSupport* value)
+    internal static unsafe void gz(CrtImplementationDetails.LanguageSupport* value)
     {
         bool flag = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            hb((y*)value, "The C++ module failed to load.\n");
+            SetGCRoot((gcroot*)value, "The C++ module failed to load.\n");
             // The increment and the flag are set inside the finally block of an empty try in a
             // constrained region, so a thread abort cannot separate them. flag is true exactly
             // when cz was incremented.
@@ -1882,7 +1882,7 @@ internal partial class Module1
             }
             // ft always throws. The load therefore fails with the stored message and the inner
             // exception, or with null when the thrown object was not a System.Exception.
-            ft(ha((y*)value), innerException);
+            ft(GetGCRoot((gcroot*)value), innerException);
         }
         catch
         {
@@ -1890,16 +1890,16 @@ internal partial class Module1
             {
                 gw(value, (System.Exception)null);
             }
-            ft(ha((y*)value), (System.Exception)null);
+            ft(GetGCRoot((gcroot*)value), (System.Exception)null);
         }
     }
 
     /// <summary>
-    /// The first 4 bytes of y hold a GCHandle as a 32-bit value, and its target is read back as the
-    /// message string. This is valid only after hd and before hc.
+    /// The first 4 bytes of gcroot hold a GCHandle as a 32-bit value, and its target is read back as the
+    /// message string. This is valid only after NewGCRoot and before FreeGCRoot.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe string ha(y* value)
+    internal static unsafe string GetGCRoot(gcroot* value)
     {
         nint num = new IntPtr(*(int*)value);
         GCHandle gCHandle = (GCHandle)num;
@@ -1907,11 +1907,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Replaces the handle's target, so a later ha returns this text.
+    /// Replaces the handle's target, so a later GetGCRoot returns this text.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe y* hb(y* value, string obj)
+    internal static unsafe gcroot* SetGCRoot(gcroot* value, string obj)
     {
         nint num = new IntPtr(*(int*)value);
         GCHandle gCHandle = (GCHandle)num;
@@ -1920,12 +1920,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Frees the handle and zeroes the slot. After this, ha and hb on the same y have no handle to
-    /// use.
+    /// Frees the handle and zeroes the slot. After this, GetGCRoot and SetGCRoot on the same gcroot
+    /// have no handle to use.
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void hc(y* value)
+    internal static unsafe void FreeGCRoot(gcroot* value)
     {
         nint num = new IntPtr(*(int*)value);
         GCHandle gCHandle = (GCHandle)num;
@@ -1935,11 +1935,11 @@ internal partial class Module1
 
     /// <summary>
     /// Allocates a handle with a null target into the first 4 bytes of y. It must be paired with
-    /// hc, or the handle stays allocated.
+    /// FreeGCRoot, or the handle stays allocated.
     /// </summary>
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe y* hd(y* value)
+    internal static unsafe gcroot* NewGCRoot(gcroot* value)
     {
         IntPtr intPtr = (nint)GCHandle.Alloc(null);
         *(int*)value = (int)intPtr;
@@ -2083,12 +2083,12 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle hp()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     /// <summary>
     /// The incoming value is treated as a metadata method token and resolved inside the module that
-    /// holds b.ThisModule. Only tokens from that module resolve to a callable address.
+    /// holds CrtImplementationDetails.ThisModule. Only tokens from that module resolve to a callable address.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]

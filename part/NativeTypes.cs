@@ -39,29 +39,29 @@ namespace AlibabaNlsCommon
 namespace std
 {
     /// <summary>
-    /// A std::string, as Module1.fi builds it and Module1.fj releases it.
+    /// A std::string, as Module1.ConstructString builds it and Module1.DestroyString releases it.
     /// </summary>
-    internal struct j
+    internal struct basic_string
     {
-        internal l _Mypair;
+        internal _Compressed_pair _Mypair;
     }
 
     /// <summary>
-    /// Three 4-byte words: start, current end and end of storage (see Module1.fl).
+    /// Three 4-byte words: start, current end and end of storage (see Module1.TidyVector).
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct k { }
+    internal struct vector { }
 
-    internal struct l
+    internal struct _Compressed_pair
     {
-        internal m _Myval2;
+        internal _String_val _Myval2;
     }
 
     /// <summary>
     /// Up to 15 bytes of text and its terminator in _Buf, longer text in a block at _Ptr; _Myres is
     /// the capacity, 15 while the text is in _Buf.
     /// </summary>
-    internal unsafe struct m
+    internal unsafe struct _String_val
     {
         internal _Bxty _Bx;
         internal uint _Mysize;
@@ -76,7 +76,7 @@ namespace std
     }
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
     internal enum Progress
     {
@@ -84,7 +84,7 @@ namespace b
     }
 
     /// <summary>
-    /// Its first 4 bytes hold the GCHandle of the load's failure message (see Module1.hd).
+    /// Its first 4 bytes hold the GCHandle of the load's failure message (see Module1.NewGCRoot).
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct LanguageSupport { }
@@ -146,10 +146,10 @@ namespace b
 }
 
 /// <summary>
-/// Its first 4 bytes hold a GCHandle (see Module1.ha).
+/// Its first 4 bytes hold a GCHandle (see Module1.GetGCRoot).
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct y { }
+internal struct gcroot { }
 
 internal struct _s__ThrowInfo { }
 

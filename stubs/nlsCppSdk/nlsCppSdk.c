@@ -42,7 +42,7 @@ typedef struct fileTrans {
     char *accessKeyId, *keySecret, *appKey, *fileLink, *errorMsg, *result;
 } fileTrans;
 
-/* The std::string that Module1.fi builds: the text in buf up to 15 bytes, else at ptr. */
+/* The std::string that Module1.ConstructString builds: the text in buf up to 15 bytes, else at ptr. */
 typedef struct string {
     union { char buf[16]; char *ptr; } bx;
     unsigned size, res;
