@@ -123,12 +123,9 @@ namespace Upgrade
         {
             try
             {
-                string FileUrl = null;
                 using (System.Net.WebClient webClient = new System.Net.WebClient())
                 {
-                    FileUrl = url;
-
-                    webClient.DownloadFile(FileUrl, newVersionFile);
+                    webClient.DownloadFile(url, newVersionFile);
                     if (System.IO.File.Exists(newVersionFile))
                         return true;
                 }

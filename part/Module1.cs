@@ -1667,7 +1667,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal static unsafe int fy(void* cookie)
     {
-        GC.KeepAlive((object)int.MaxValue);
+        GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
@@ -1688,7 +1688,7 @@ internal partial class Module1
         {
             result = 0;
         }
-        return (byte)result != 0;
+        return result != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1828,7 +1828,7 @@ internal partial class Module1
         }
         catch
         {
-            fs(innerException, (System.Exception)null);
+            fs(innerException, null);
         }
     }
 
@@ -1888,9 +1888,9 @@ internal partial class Module1
         {
             if (flag)
             {
-                gw(value, (System.Exception)null);
+                gw(value, null);
             }
-            ft(GetGCRoot((gcroot*)value), (System.Exception)null);
+            ft(GetGCRoot((gcroot*)value), null);
         }
     }
 
@@ -1986,7 +1986,7 @@ internal partial class Module1
         {
             result = 1;
         }
-        return (byte)result != 0;
+        return result != 0;
     }
 
     /// <summary>
@@ -2048,9 +2048,8 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
-        if (hn() == flag)
+        if (hn())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(128);
             dq = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
@@ -2069,8 +2068,7 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (hn() == flag)
+        if (hn())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
