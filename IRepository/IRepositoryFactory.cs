@@ -42,21 +42,21 @@ namespace IRepository
         /// <summary>
         /// 创建实体
         /// </summary>
-        /// <param name="assemblyName"></param>
+        /// <param name="typeName"></param>
         /// <returns></returns>
-        private static object CreateInstance(string assemblyName)
+        private static object CreateInstance(string typeName)
         {
             // The true argument makes the type-name lookup case-insensitive; a name such as
             // "RecordDetailRepository" resolves to "RepositorySQLite.RecordDetailRepository".
-            return assembly.CreateInstance(string.Format("{0}.{1}", AssemblyNamespace, assemblyName), true);
+            return assembly.CreateInstance(string.Format("{0}.{1}", AssemblyNamespace, typeName), true);
         }
 
-        public static object CreateInstance(string assemblyName, string dbName)
+        public static object CreateInstance(string typeName, string dbName)
         {
 
             // Passes dbName as the single constructor argument, so the target type needs a public
             // constructor taking one string.
-            return assembly.CreateInstance(string.Format("{0}.{1}", AssemblyNamespace, assemblyName), true, System.Reflection.BindingFlags.CreateInstance, null, new object[] { dbName }, null, null);
+            return assembly.CreateInstance(string.Format("{0}.{1}", AssemblyNamespace, typeName), true, System.Reflection.BindingFlags.CreateInstance, null, new object[] { dbName }, null, null);
         }
     }
 }
